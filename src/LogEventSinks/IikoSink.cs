@@ -21,11 +21,11 @@ namespace Plugin.Extension.LogEventSinks
         {
             var message = logEvent.RenderMessage(_formatProvider);
 
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
             }
@@ -35,8 +35,8 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug, Warning and Fatal all land here as warnings, and any exception
-                // on them is dropped.
+                // Verbose, Debug and Warning all land here as warnings, and any exception on them
+                // is dropped.
                 PluginContext.Log.Warn(message);
             }
         }
