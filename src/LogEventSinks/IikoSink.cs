@@ -35,9 +35,11 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Verbose, Debug and Warning all land here as warnings, and any exception on them
-                // is dropped.
-                PluginContext.Log.Warn(message);
+                // Verbose, Debug and Warning all land here as warnings, with any exception after
+                // the message.
+                PluginContext.Log.Warn(logEvent.Exception == null
+                    ? message
+                    : message + Environment.NewLine + logEvent.Exception);
             }
         }
     }

@@ -24,7 +24,8 @@ namespace Plugin.Extension.Tests
             Assert.Equal(new[]
             {
                 "ERROR e", "ERROR ex", "System.InvalidOperationException: x",
-                "ERROR f", "System.InvalidOperationException: y", "INFO i", "WARN w", "WARN v",
+                "ERROR f", "System.InvalidOperationException: y", "INFO i",
+                "WARN w", "System.InvalidOperationException: z", "WARN v",
             }, lines);
         }
 
